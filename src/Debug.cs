@@ -1,0 +1,7 @@
+namespace MBEditor
+{
+    public static class Debug
+    {
+        public const string LogDir = "Logs";
+    }
+}
