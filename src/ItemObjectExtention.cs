@@ -1,4 +1,5 @@
 using TaleWorlds.Core;
+using TaleWorlds.Localization;
 
 namespace MBEditor
 {
@@ -6,6 +7,7 @@ namespace MBEditor
     {
         public static void RenameItem(this ItemObject item, string name)
         {
+            typeof(ItemObject).GetProperty("Name").SetValue(item, new TextObject(name));
         }
     }
 }
